@@ -91,10 +91,10 @@ public struct FileHeader
     [MarshalAs (UnmanagedType.ByValArray, SizeConst = 256)]
     public byte[] Envelope;
     /// <summary>
-    /// The total header size also depends on SlotRecord's own marshalled size.
+    /// The total header size also depends on RecordHeader's own marshalled size.
     /// </summary>
     [MarshalAs (UnmanagedType.ByValArray, SizeConst = 32)]
-    public SlotRecord[] Slots;
+    public RecordHeader[] Slots;
     [MarshalAs (UnmanagedType.ByValArray, SizeConst = 1022)]
     public byte[] Extra;
     public UInt16 Crc;

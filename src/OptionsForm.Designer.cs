@@ -198,7 +198,7 @@ partial class OptionsForm
         // lbqMaxTime
         // 
         this.lbqMaxTime.AutoSize = true;
-        this.lbqMaxTime.Location = new System.Drawing.Point(13, 99);
+        this.lbqMaxTime.Location = new System.Drawing.Point(13, 34);
         this.lbqMaxTime.Name = "lbqMaxTime";
         this.lbqMaxTime.Size = new System.Drawing.Size(64, 18);
         this.lbqMaxTime.TabIndex = 38;
@@ -207,7 +207,7 @@ partial class OptionsForm
         // lbqFilter
         // 
         this.lbqFilter.AutoSize = true;
-        this.lbqFilter.Location = new System.Drawing.Point(13, 64);
+        this.lbqFilter.Location = new System.Drawing.Point(13, 99);
         this.lbqFilter.Name = "lbqFilter";
         this.lbqFilter.Size = new System.Drawing.Size(87, 18);
         this.lbqFilter.TabIndex = 37;
@@ -216,7 +216,7 @@ partial class OptionsForm
         // lbqSampRate
         // 
         this.lbqSampRate.AutoSize = true;
-        this.lbqSampRate.Location = new System.Drawing.Point(13, 34);
+        this.lbqSampRate.Location = new System.Drawing.Point(13, 64);
         this.lbqSampRate.Name = "lbqSampRate";
         this.lbqSampRate.Size = new System.Drawing.Size(78, 18);
         this.lbqSampRate.TabIndex = 32;

@@ -984,6 +984,7 @@ public sealed partial class SettingsForm : Form
 		this.sid1Row1Col3.Name = StringTable.nf(-2100017466);
 		this.sid1Row1Col3.Size = new System.Drawing.Size(47, 22);
 		this.sid1Row1Col3.TabIndex = 20;
+		this.sid1Row4Col2.Hexadecimal = true;
 		this.sid1Row4Col2.Location = new System.Drawing.Point(156, 128);
 		this.sid1Row4Col2.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
 		this.sid1Row4Col2.Name = StringTable.nf(-2100017624);
@@ -1797,6 +1798,7 @@ public sealed partial class SettingsForm : Form
 		this.sid4Row3Col3.TabIndex = 22;
 		this.sid4Row2Col3.Hexadecimal = true;
 		this.sid4Row2Col3.Location = new System.Drawing.Point(220, 72);
+		this.sid4Row2Col3.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
 		this.sid4Row2Col3.Name = StringTable.nf(-2100015608);
 		this.sid4Row2Col3.Size = new System.Drawing.Size(47, 22);
 		this.sid4Row2Col3.TabIndex = 21;
