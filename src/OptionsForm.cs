@@ -39,7 +39,7 @@ public sealed partial class OptionsForm : System.Windows.Forms.Form
         ckqZGM.Checked = false;
 
         // ZGM output is offered only when Extension is 4. The box starts unchecked, so while
-        // disabled it never writes out_zgm.
+        // disabled OK writes out_zgm=0.
         if (Extension==4)
         {
             ckqZGM.Enabled = true;
@@ -117,9 +117,10 @@ public sealed partial class OptionsForm : System.Windows.Forms.Form
 
         //保存形式
         if (ckqWAV.Checked) IniFile.WriteIniValue("export", "out_wav", "1", filePath);
-        // An unchecked box writes nothing here, so this method never resets an earlier "1" in the
-        // file.
+        else IniFile.WriteIniValue("export", "out_wav", "0", filePath);
+        // An unchecked box writes "0", so an earlier "1" in the file is reset.
         if (ckqZGM.Checked) IniFile.WriteIniValue("export", "out_zgm", "1", filePath);
+        else IniFile.WriteIniValue("export", "out_zgm", "0", filePath);
 
         // Key names do not follow the control labels, for example nmqChip2 writes YM2151_VOL. Keep
         // each pairing when editing either side.

@@ -55,18 +55,23 @@ public class AppTests
         File.WriteAllLines(ini, new[] { "; kept", "[loop]", "YM2151_VOL=9", "", "[other]", "key=1" });
         using (OptionsForm form = new OptionsForm(1, ini))
         {
+            foreach (string[] row in new[] { new[] { "lbqMaxTime", "nmqMaxTime" }, new[] { "lbqSampRate", "cbqSampRate" }, new[] { "lbqFilter", "cbqFilter" } })
+                Assert.InRange(Field<Label>(form, row[0]).Top - Field<Control>(form, row[1]).Top, -5, 5);
             Press(form, "buOK_Click");
             Assert.Equal(new[] { "; kept", "[loop]", "YM2151_VOL=3", "YM2612_VOL=3", "YM2203_VOL=3", "RP2A03_VOL=3", "", "[other]", "key=1",
                 "[seeking]", "loop_max_count=0", "loop_min_count=15", "fade_max_time=1", "fade_enable=0",
-                "[export]", "sample_rate=0", "digital_filter=0", "INTERPOLATION=0" }, File.ReadAllLines(ini));
+                "[export]", "sample_rate=0", "digital_filter=0", "INTERPOLATION=0", "out_wav=0", "out_zgm=0" }, File.ReadAllLines(ini));
 
             Field<ComboBox>(form, "cbqSampRate").SelectedIndex = 0;
             Field<RadioButton>(form, "rbLinearInterpolate").Checked = true;
             Field<CheckBox>(form, "ckqWAV").Checked = true;
             Press(form, "buOK_Click");
             string[] lines = File.ReadAllLines(ini);
-            Assert.Equal(new[] { "sample_rate=1", "digital_filter=0", "INTERPOLATION=1", "out_wav=1" }, lines.Skip(15));
-            Assert.Equal(19, lines.Length);
+            Assert.Equal(new[] { "sample_rate=1", "digital_filter=0", "INTERPOLATION=1", "out_wav=1", "out_zgm=0" }, lines.Skip(15));
+
+            Field<CheckBox>(form, "ckqWAV").Checked = false;
+            Press(form, "buOK_Click");
+            Assert.Equal("out_wav=0", File.ReadAllLines(ini)[18]);
         }
     }
 
